@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class start1 : MonoBehaviour {
+
+	public GameObject obj;
+
+	// Use this for initialization
+	void Start () {
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+		// obj must carry an Animator with a controller assigned, or Update throws every frame.
+		Animator controller = obj.GetComponent<Animator> ();
+		float time;
+		RuntimeAnimatorController ac = controller.runtimeAnimatorController;
+		for (int i = 0; i < ac.animationClips.Length; i++) {             
+			time = ac.animationClips [i].length;
+		}
+	}
+}
