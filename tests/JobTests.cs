@@ -17,16 +17,16 @@ public class JobTests
 		scene.Run (1);
 		Assert.True (start.SavedPanel.activeSelf);
 		Assert.False (scene.menu.activeSelf);
-		Assert.Equal (0, Running (scene));
+		Assert.Equal (0, Running (scene).Count);
 		start.ssAct.SetActive (false);
 		scene.Run (52);
 		Assert.False (start.SavedPanel.activeSelf);
-		Assert.Equal (1, Running (scene));
+		Assert.Equal (1, Running (scene).Count);
 		Assert.Equal (1, PlayerPrefs.GetInt ("sss"));
 
 		scene = Build ();
 		scene.Get<start> ("start").OnPlayClicked ();
-		Assert.Equal (1, Running (scene));
+		Assert.Equal (1, Running (scene).Count);
 	}
 
 	[Fact]
@@ -350,7 +350,7 @@ public class JobTests
 		Assert.Equal ("Nothing", interaction.text.text);
 		interaction.Exit ();
 		scene.Run (51);
-		Assert.Equal (1, Running (scene));
+		Assert.Equal (1, Running (scene).Count);
 
 		scene = Build ();
 		scene.Get<scp895> ("scp895").isAct = true;

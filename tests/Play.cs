@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 
 // The engine's PlayerPrefs and the console are shared by every scene.
@@ -31,10 +31,11 @@ static class Play
 	}
 
 	// The encounters that round can start and are running.
-	public static int Running (Scene scene)
+	public static List<MonoBehaviour> Running (Scene scene)
 	{
 		round round = scene.Get<round> ("round");
-		return typeof(round).GetFields ().Count (f => f.FieldType.GetField ("isAct") != null && (bool)f.FieldType.GetField ("isAct").GetValue (f.GetValue (round)));
+		return typeof(round).GetFields ().Select (f => f.GetValue (round)).OfType<MonoBehaviour> ()
+			.Where (encounter => (bool)encounter.GetType ().GetField ("isAct").GetValue (encounter)).ToList ();
 	}
 
 	// Presses the key of one digit on the keypad.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -17,13 +16,9 @@ public class RuleTests
 		HashSet<string> drawn = new HashSet<string> ();
 		for (int i = 0; i < 500; i++) {
 			round.changeRound ();
-			Assert.Equal (1, Running (scene));
-			foreach (FieldInfo field in typeof(round).GetFields ()) {
-				FieldInfo isAct = field.FieldType.GetField ("isAct");
-				if (isAct == null || !(bool)isAct.GetValue (field.GetValue (round))) continue;
-				drawn.Add (field.Name);
-				isAct.SetValue (field.GetValue (round), false);
-			}
+			MonoBehaviour encounter = Assert.Single (Running (scene));
+			drawn.Add (encounter.name);
+			encounter.GetType ().GetField ("isAct").SetValue (encounter, false);
 		}
 		Assert.Equal (17, drawn.Count);
 		Assert.InRange (scene.Get<PlagueDoctorHazard> ("PlagueDoctorHazard").rnd, 1, 2);
@@ -46,7 +41,7 @@ public class RuleTests
 		scene.Run (1);
 		Assert.True ((bool)started.GetType ().GetField ("isAct").GetValue (started));
 		Assert.False ((bool)typeof(pause).GetField (flag).GetValue (pause));
-		Assert.Equal (0, Running (scene));
+		Assert.Equal (0, Running (scene).Count);
 	}
 
 	[Theory]
@@ -59,7 +54,7 @@ public class RuleTests
 		Scene scene = Build ();
 		typeof(pause).GetField (flag).SetValue (scene.Get<pause> ("pause"), true);
 		scene.Run (51);
-		Assert.Equal (1, Running (scene));
+		Assert.Equal (1, Running (scene).Count);
 		Assert.Equal (key5, scene.Get<round> ("round").key5);
 	}
 
