@@ -16,7 +16,6 @@ public class Scene
 	public List<UnityEngine.Object> placeholders = new List<UnityEngine.Object> ();
 	public GameObject menu, gameOver, endingPanel, shop;
 	public GoogleMobileAds.Android.MobileAdsClient ads = GoogleMobileAds.Android.MobileAdsClient.Instance;
-	Dictionary<Type, int> counts = new Dictionary<Type, int> ();
 
 	static Type[] singles = { typeof(start), typeof(start1), typeof(language), typeof(round), typeof(pause), typeof(SoundToggle),
 		typeof(blink), typeof(BlinkTrap), typeof(second), typeof(controllroom), typeof(TerminalHazard), typeof(gatea), typeof(gateb),
@@ -105,7 +104,7 @@ public class Scene
 					else if (type == typeof(GameObject)) field.SetValue (component, Panel (name, false));
 					else if (type == typeof(Text) || type == typeof(Slider) || type == typeof(AudioClip))
 						field.SetValue (component, Placeholder ((UnityEngine.Object)Activator.CreateInstance (type), name));
-					else if (Array.IndexOf (anims, type) >= 0) field.SetValue (component, Add (type, type.Name + Count (type)));
+					else if (Array.IndexOf (anims, type) >= 0) field.SetValue (component, Add (type, type.Name + (Holders (type) + 1)));
 					else if (typeof(MonoBehaviour).IsAssignableFrom (type)) field.SetValue (component, Find (type));
 				}
 			}
@@ -122,10 +121,10 @@ public class Scene
 		return objects.Find (o => o.name == name).GetComponent<T> ();
 	}
 
-	int Count (Type type)
+	// How many objects hold a component of this type.
+	int Holders (Type type)
 	{
-		counts.TryGetValue (type, out int count);
-		return counts [type] = count + 1;
+		return objects.FindAll (holder => holder.components.Exists (component => component.GetType () == type)).Count;
 	}
 
 	Component Find (Type type)
