@@ -63,7 +63,7 @@ public class EscapeEnding : MonoBehaviour {
 				} else {
 					ending.text.text = "Click to continue";
 					ending.main.text = "You escaped";
-					ending.second.text = "Through GATE B. At the exit you killed security!";
+					ending.second.text = "Through GATE B. At the exit you were killed by security!";
 					lang.end.text = "You escaped, but in the end you died";
 				}
 				// Enabled last, after the ending texts are filled, so the finish screen never

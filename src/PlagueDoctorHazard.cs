@@ -199,8 +199,8 @@ public class PlagueDoctorHazard : MonoBehaviour
 			}
 			else
 			{
-				// With no choice, time runs to 55 (275 frames); then a left choice is forced, so
-				// the outcome depends on rnd.
+				// With no choice, time runs to 55 (275 frames); then the side that matches rnd is
+				// forced, so a timeout always shocks.
 				if(time < 55f)
 				{
 					time+=0.2f;
@@ -210,9 +210,10 @@ public class PlagueDoctorHazard : MonoBehaviour
 				{
 					RefreshStatus();
 					GetComponent<AudioSource>().PlayOneShot(ShockClip, 0.7f);
-					// Setting isleft here routes later frames into the left branch, so this forced
-					// choice fires only once.
-					isleft = true;
+					// Setting isleft or isright here routes later frames into that branch, so this
+					// forced choice fires only once.
+					isleft = rnd == 1;
+					isright = rnd == 2;
 					anims2.unblinck();
 				}
 			}

@@ -62,7 +62,7 @@ public class controllroom : MonoBehaviour {
 		// Runs every frame regardless of isAct, so the animator follows round.doorControll even
 		// when this hazard is idle.
 		if (round.doorControll) {
-			anims.blinck();
+			anims.blinck1();
 		} else {
 			anims.unblinck();
 		}

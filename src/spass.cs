@@ -217,14 +217,18 @@ public class spass : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only the stages are cleared, and r1 to r4 keep their values. The display and the choice of
-	/// slot read the stages alone.
+	/// The digits are cleared with their stages, so an unfilled slot never keeps a digit of an
+	/// earlier entry for check to read.
 	/// </summary>
 	public void clean(){
 		PickStage1 = 0;
 		PickStage2 = 0;
 		PickStage3 = 0;
 		PickStage4 = 0;
+		r1 = 0;
+		r2 = 0;
+		r3 = 0;
+		r4 = 0;
 	}
 	/// <summary>
 	/// On a match, this awards 10 points, ends the round and draws new targets. Any other entry
