@@ -12,9 +12,9 @@ public class start1 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// obj must carry an Animator with a controller assigned, or Update throws every frame.
-		Animator controller = obj.GetComponent<Animator> ();
+		Animator animator = obj.GetComponent<Animator> ();
 		float time;
-		RuntimeAnimatorController ac = controller.runtimeAnimatorController;
+		RuntimeAnimatorController ac = animator.runtimeAnimatorController;
 		for (int i = 0; i < ac.animationClips.Length; i++) {             
 			time = ac.animationClips [i].length;
 		}
