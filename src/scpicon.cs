@@ -22,11 +22,11 @@ public class scpicon : MonoBehaviour
         {
             if (lang.lang == 1)
             {
-                lang.end.text = "" + RussianText;
+                lang.end.text = RussianText;
             }
             else
             {
-                lang.end.text = "" + EnglishText;
+                lang.end.text = EnglishText;
             }            
         }        
     }   

@@ -277,7 +277,7 @@ public class spass : MonoBehaviour {
 			txt.text = r1 + "" + r2 + "" + r3 + "-";
 		}
 		if (PickStage1 > 0 && PickStage2 > 0 && PickStage3 > 0 && PickStage4 > 0) {
-			txt.text = r1 + "" + r2 + "" + r3 + "" + r4 + "";
+			txt.text = r1 + "" + r2 + "" + r3 + "" + r4;
 		}
 		if (isAct) {
 			// The timer advances 0.2 per frame, so 40 takes 200 frames with no key press. It
